@@ -17,6 +17,8 @@ public class DeadPlayer : MonoBehaviour
     void Start()
     {
         runcivilian = false;
+        bodyScore = 0;
+        PlayerPrefs.SetInt("bodyshot", bodyScore);
     }
 	
     // Update is called once per frame

@@ -138,13 +138,14 @@ using UnityEngine.Advertisements;
 		{
 			if (PlayerPrefs.GetInt ("ADSUNLOCK") == 0) {
 				
-			// An existing view is destroyed first; a new medium-rectangle view is only built when
-			// the field is null.
+			// An existing view is destroyed and cleared first, so a new medium-rectangle view is
+			// always built.
 			if (bannerView != null)
 			{
 				
 
 				bannerView.Destroy();
+				bannerView = null;
 			}
 			if (bannerView == null) {
 				bannerView  = new BannerView(BannerId, AdSize.MediumRectangle, AdPosition.BottomRight);
@@ -164,6 +165,7 @@ using UnityEngine.Advertisements;
 			if (PlayerPrefs.GetInt ("ADSUNLOCK") == 0) {
 			if (bannerView != null) {
 				bannerView.Destroy ();
+				bannerView = null;
 			}
 
 			if (bannerView == null) {

@@ -36,9 +36,9 @@ public class IntegrationDailyRewards : MonoBehaviour
 		// Get your reward reference
 		NiobiumStudios.Reward r = DailyRewards.instance.GetReward(day);
 
-		// Reads the Cash key but stores the sum under total_Cash; for example, 100 saved plus a 50
+		// Adds the reward to the cash saved under total_Cash; for example, 100 saved plus a 50
 		// reward writes 150.
-		int cashValue = PlayerPrefs.GetInt ("Cash", 0);
+		int cashValue = PlayerPrefs.GetInt ("total_Cash", 0);
 		cashValue += r.reward;
 		PlayerPrefs.SetInt ("total_Cash", cashValue);
 		PlayerPrefs.Save ();

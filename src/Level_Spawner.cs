@@ -93,6 +93,7 @@ public class Level_Spawner : MonoBehaviour
         {
         Time.timeScale = 1;
         BodyShot_counter = 0;
+        fire.isCam_Start = false;
         FadeImage.SetActive(false);
         if (LevelSelection.LevelCounter == 0)
             RenderSettings.skybox = skyboxes[1];
