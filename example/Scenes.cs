@@ -73,6 +73,12 @@ public static class Scenes
         return named[name] = g;
     }
 
+    // The panels and objects that the scene keeps hidden until a script shows them.
+    static void Hide(params string[] names)
+    {
+        foreach (var n in names) Get(n).SetActive(false);
+    }
+
     static GameObject At(GameObject g, float x, float y, float z)
     {
         g.transform.localPosition = new Vector3(x, y, z);
@@ -141,8 +147,8 @@ public static class Scenes
         Get("myads").AddComponent<myads>();
         Get("Gun1Shake").AddComponent<shaking>();
         Prefab("Upgraded_Coins");
-        Get("daily_reward").SetActive(false);
         Wire();
+        Hide("quit_dialog", "Watch_video_Screen", "daily_reward", "removead", "adremoved", "pack1", "pack2", "pack3", "buyedpack1", "buyedpack2", "buyedpack3");
         Get("music").GetComponent<Slider>().value = 1;
         Get("sound").GetComponent<Slider>().value = 1;
     }
@@ -159,8 +165,9 @@ public static class Scenes
         spawner.Rotatespeed = 1;
         named["ZoomSl"] = Get("sl2");
         Get("Mission_Objectives").AddComponent<Mission_Objectives>();
+        Get("UiButtons");
         var counter = Get("Level_reward_counter").AddComponent<ScoreCountrer>();
-        counter.UiButtons = Blank("UiButtons", counter.gameObject);
+        counter.UiButtons = Blank("UiButtons");
         counter.HeadShot_counter_Speed = counter.Body_counter_Speed = 10;
         counter.LevelReward_counter_Speed = counter.Total_cash_counter_Speed = 50;
         Get("ClearLevel").AddComponent<score>();
@@ -207,6 +214,7 @@ public static class Scenes
 
         arrays["level_Index"] = Enumerable.Range(0, 20).Select(i => Level(i, player, deadCivilian)).ToArray();
         Wire();
+        Hide("hands[0]", "hands[1]", "hands[2]", "boss", "Zoom_CrossHair");
     }
 
     // A level's root: where the player stands, two enemies in the player's centre line that run
