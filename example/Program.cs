@@ -45,7 +45,7 @@ public static class Commands
                 Find(w[1]).GetComponent<Slider>().value = Number(w[2]);
                 break;
             case "wait":
-                for (var i = 1; i < Number(w[1]) / Engine.FrameTime; i++) Engine.Frame();
+                for (var i = 1; i < Math.Round(Number(w[1]) / Engine.FrameTime); i++) Engine.Frame();
                 break;
             case "show":
                 Console.WriteLine("scene " + Engine.scenes[Engine.scene].name + ", timeScale " + Time.timeScale);

@@ -32,7 +32,7 @@ public static class Scenes
     // The tag of the trigger at the end of each level's run, where it is not stoppingCube.
     static readonly Dictionary<int, string> runEnds = new Dictionary<int, string>
     {
-        [2] = "complete", [6] = "complete", [7] = "complete", [10] = "level_19", [11] = "firemen", [13] = "suicider_bomber", [14] = "Level_19_destroy",
+        [2] = "complete", [6] = "complete", [7] = "complete", [11] = "firemen", [13] = "suicider_bomber", [14] = "Level_19_destroy", [19] = "level_19",
     };
 
     public static void Register()
@@ -218,7 +218,8 @@ public static class Scenes
     }
 
     // A level's root: where the player stands, two enemies in the player's centre line that run
-    // along it to a trigger, and what the scripts use on that level.
+    // along it to a trigger (on the last level the runner shoots only from there), and what the
+    // scripts use on that level.
     static GameObject Level(int i, GameObject player, GameObject deadCivilian)
     {
         var root = new GameObject("level_Index[" + i + "]");
@@ -265,17 +266,18 @@ public static class Scenes
         e.tag = "Enemy";
         Box<BoxCollider>(e, 1).size = new Vector3(1, 2, 1);
         e.AddComponent<Rigidbody>();
-        var ai = level == 4 ? e.AddComponent<EnemyAi1>() : e.AddComponent<EnemyAi>();
-        ai.waypoints = new[] { At(Blank("waypoint", root), 0, 1.6f, 80).transform };
-        ai.enabled = false;
         if (level == 7 || level == 15) e.AddComponent<CarTranslateLevel10>().carSpeed = 2;
         e.AddComponent<DeadPlayer>();
         e.AddComponent<Run_Enemies>();
+        var ai = level == 4 ? e.AddComponent<EnemyAi1>() : e.AddComponent<EnemyAi>();
+        ai.waypoints = new[] { At(Blank("waypoint", root), 0, 1.6f, 80).transform };
+        ai.enabled = false;
         var shooting = e.AddComponent<enemyShooting>();
         shooting.anim = e.GetComponent<Animator>();
         shooting.bulletpos = At(Blank("bulletpos", e), 0, 0.5f, 0.5f);
         shooting.Player = player.transform;
         shooting.Delaytimer = 2;
+        shooting.enabled = level != 19 || z < 30;
         e.AddComponent<AS_BulletHiter>();
         var head = At(Blank("head", e), 0, 1.3f, 0);
         head.tag = "headshot";
