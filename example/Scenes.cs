@@ -79,6 +79,12 @@ public static class Scenes
         foreach (var n in names) Get(n).SetActive(false);
     }
 
+    // Texts that sit on a panel, so that they show only with it.
+    static void Inside(string panel, params string[] names)
+    {
+        foreach (var n in names) Get(n, Get(panel));
+    }
+
     static GameObject At(GameObject g, float x, float y, float z)
     {
         g.transform.localPosition = new Vector3(x, y, z);
@@ -143,6 +149,8 @@ public static class Scenes
         Get("LevelSelection").AddComponent<LevelSelection>();
         arrays["buttons"] = Enumerable.Range(0, 20).Select(i => Get("buttons[" + i + "]")).ToArray();
         foreach (var b in arrays["buttons"]) b.AddComponent<rotationChange>().enabled = b == arrays["buttons"][0];
+        Inside("MissionStatemMents_box", "LevelText", "MissionSytatement_Text");
+        Inside("LoadingObj", "LodingText", "LevelsObj_text");
         Get("InAppPurchaseHandler").AddComponent<InAppPurchaseHandler>();
         Get("myads").AddComponent<myads>();
         Get("Gun1Shake").AddComponent<shaking>();
@@ -171,6 +179,9 @@ public static class Scenes
         counter.HeadShot_counter_Speed = counter.Body_counter_Speed = 10;
         counter.LevelReward_counter_Speed = counter.Total_cash_counter_Speed = 50;
         Get("ClearLevel").AddComponent<score>();
+        Inside("ClearLevel", "ScoreText");
+        Inside("MissionObJ_Panel", "MissionSytatement_Text");
+        Inside("LevelFailed", "Level_fail_text");
         Get("Rain").AddComponent<Renderer>();
         Get("Rain").AddComponent<offsetMove>();
         Get("Rain").SetActive(false);

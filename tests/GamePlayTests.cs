@@ -259,6 +259,11 @@ public class GamePlayTests : Game
         Assert.Equal("1000", Text("LevelReward_Text"));
         Assert.Equal("1150", Text("total_Text"));
         Assert.True(Obj("Level_reward_counter").GetComponent<ScoreCountrer>().UiButtons.activeInHierarchy);
+        Run("click Level_Spawner.ButtonMenu_controller next", "wait 0.1");
+        Mission();
+        KillAll();
+        Run("wait 20");
+        Assert.Equal(1350 + 1100, Pref("total_Cash"));
     }
 
     [Fact]
