@@ -91,9 +91,9 @@ public static class Scenes
         return g;
     }
 
-    static T Box<T>(GameObject g, float size, bool trigger = false) where T : Collider
+    static BoxCollider Box(GameObject g, float size, bool trigger = false)
     {
-        var c = g.AddComponent<T>();
+        var c = g.AddComponent<BoxCollider>();
         c.size = Vector3.one * size;
         c.isTrigger = trigger;
         return c;
@@ -213,7 +213,7 @@ public static class Scenes
 
         var bullet = Prefab("Bullet", typeof(Rigidbody), typeof(BulletScript), typeof(AS_Bullet), typeof(Bullet_Test), typeof(Destrroy));
         bullet.tag = "ActionBullet";
-        Box<BoxCollider>(bullet, 0.1f);
+        Box(bullet, 0.1f);
         Prefab("BulletShell", typeof(Rigidbody));
         Prefab("MuzzleFlash", typeof(localscale));
         Prefab("MuzzleFlash2");
@@ -235,7 +235,7 @@ public static class Scenes
     {
         var root = new GameObject("level_Index[" + i + "]");
         At(Blank("PlayerPoz", root), 0, 1.6f, 0).tag = "PlayerPoz";
-        var runEnd = Box<BoxCollider>(At(Blank(runEnds.GetValueOrDefault(i, "stoppingCube"), root), 0, 1.6f, 60), 4, true).gameObject;
+        var runEnd = Box(At(Blank(runEnds.GetValueOrDefault(i, "stoppingCube"), root), 0, 1.6f, 60), 4, true).gameObject;
         runEnd.tag = runEnd.name;
         if (i == 13) runEnd.AddComponent<Level_8_Blast>();
         foreach (var z in new[] { 20f, 30f }) Enemy(root, i, z, player);
@@ -243,16 +243,16 @@ public static class Scenes
         if (i == 0)
         {
             var civilian = At(Blank("civilian", root), 2, 1.6f, 15);
-            Box<BoxCollider>(civilian, 1.5f);
+            Box(civilian, 1.5f);
             civilian.AddComponent<DeadCivilian>().Enemy_Dead = deadCivilian;
             civilian.AddComponent<LookAtSimple>().Look_Obj = player.transform;
-            Box<BoxCollider>(At(Blank("Finish", root), -2, 1.6f, 15), 1).gameObject.tag = "Finish";
+            Box(At(Blank("Finish", root), -2, 1.6f, 15), 1).gameObject.tag = "Finish";
         }
         if (i == 9) Blank("police", root).AddComponent<DeadPoliceMen_Time>();
         if (i == 16)
         {
             var heli = named["Level_16_Helicopter"] = At(Blank("Level_16_Helicopter", root), 0, 11.6f, 50);
-            Box<BoxCollider>(heli, 4);
+            Box(heli, 4);
             heli.AddComponent<EnemyAi>();
             heli.AddComponent<HeliExplosion>();
         }
@@ -260,12 +260,12 @@ public static class Scenes
         {
             var walker = At(Blank("ememy", root), 0, 1.6f, 40);
             named["ememy"] = walker;
-            Box<BoxCollider>(walker, 1);
+            Box(walker, 1);
             walker.AddComponent<Rigidbody>();
             walker.AddComponent<DeadPlayer>();
             walker.AddComponent<AS_BulletHiter>();
             walker.AddComponent<EnemyAi>().waypoints = new[] { At(Blank("waypoint", root), 0, 1.6f, 50).transform };
-            Box<BoxCollider>(At(Blank("Level_18", root), 0, 1.6f, 45), 1, true).gameObject.AddComponent<Level_18>();
+            Box(At(Blank("Level_18", root), 0, 1.6f, 45), 1, true).gameObject.AddComponent<Level_18>();
         }
         root.SetActive(false);
         return root;
@@ -275,7 +275,7 @@ public static class Scenes
     {
         var e = At(Blank("Enemy", root), 0, 1.6f, z);
         e.tag = "Enemy";
-        Box<BoxCollider>(e, 1).size = new Vector3(1, 2, 1);
+        Box(e, 1).size = new Vector3(1, 2, 1);
         e.AddComponent<Rigidbody>();
         if (level == 7 || level == 15) e.AddComponent<CarTranslateLevel10>().carSpeed = 2;
         e.AddComponent<DeadPlayer>();
@@ -292,7 +292,7 @@ public static class Scenes
         e.AddComponent<AS_BulletHiter>();
         var head = At(Blank("head", e), 0, 1.3f, 0);
         head.tag = "headshot";
-        Box<BoxCollider>(head, 0.4f);
+        Box(head, 0.4f);
         head.AddComponent<headshot>();
         head.AddComponent<AS_BulletHiter>();
     }

@@ -30,7 +30,7 @@ public abstract class Game
         Console.SetOut(Out);
         Out.GetStringBuilder().Clear();
         string file = null;
-        if (savedPrefs != null) File.WriteAllText(file = Path.GetTempFileName(), savedPrefs);
+        if (savedPrefs != null) File.WriteAllText(file = Path.Combine(Path.GetTempPath(), "sniper-tests-prefs.txt"), savedPrefs);
         Commands.Start(file);
     }
 
