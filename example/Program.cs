@@ -41,6 +41,9 @@ public static class Commands
                 Input.axes["Mouse X"] = Number(w[1]);
                 Input.axes["Mouse Y"] = Number(w[2]);
                 break;
+            case "point":
+                Input.mousePosition = new Vector3(Number(w[1]), Number(w[2]), 0);
+                break;
             case "slider":
                 Find(w[1]).GetComponent<Slider>().value = Number(w[2]);
                 break;

@@ -248,12 +248,10 @@ public class LevelEventTests : Game
         Fresh();
         Level(1);
         Mission();
-        Input.mousePosition = new Vector3(835, 540);
-        Run("wait 0.02");
+        Run("point 835 540");
         Assert.True(Obj("Player").GetComponent<ray3>().IsActionCam);
-        Input.mousePosition = new Vector3(960, 540);
-        Run("wait 0.02");
+        Run("point 960 540");
         Assert.False(Obj("Player").GetComponent<ray3>().IsActionCam);
-        Input.mousePosition = Vector3.zero;
+        Run("point 0 0");
     }
 }
