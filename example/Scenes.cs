@@ -22,8 +22,8 @@ public static class Scenes
         ["Enemies"] = 0, ["enemies"] = 0, ["Enemy"] = 0, ["thieves_level6"] = 0, ["waypoints"] = 0,
     };
 
-    // Slider ranges: health and loading bars 0 to 100, zoom so that the field of view is 60 less its
-    // value, gun stats 0 to 20; the rest 0 to 1.
+    // Slider ranges: health and loading bars 0 to 100 (but the Loading scene's sl, a load's progress, 0
+    // to 1), zoom so that the field of view is 60 less its value, gun stats 0 to 20; the rest 0 to 1.
     static readonly Dictionary<string, float> ranges = new Dictionary<string, float>
     {
         ["sl"] = 100, ["LoadingSlider"] = 100, ["laoding"] = 100, ["sl2"] = 50, ["Speed"] = 20, ["accuracy"] = 20, ["damage"] = 20,
@@ -137,6 +137,7 @@ public static class Scenes
         Get("GoogleMobileAdsDemoScript").AddComponent<GoogleMobileAdsDemoScript>();
         Get("loading").AddComponent<loading>();
         Wire();
+        Get("sl").GetComponent<Slider>().maxValue = 1;
     }
 
     static void MainMenu()

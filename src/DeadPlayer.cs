@@ -59,7 +59,7 @@ public class DeadPlayer : MonoBehaviour
 
         if (LevelSelection.LevelCounter == 12)
         {
-            if (fire.isCam_Start)
+            if (fire.isCam_Start && gameObject.GetComponent<EnemyAi>().enabled)
             {
                 gameObject.GetComponent<Animator>().CrossFade("nervous", 0.0003f);
      

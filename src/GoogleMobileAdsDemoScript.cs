@@ -106,10 +106,8 @@ using UnityEngine.Advertisements;
 			asyncOperation.allowSceneActivation = false;
 
 				while (!asyncOperation.isDone) { 
-					// The slider adds progress every frame rather than taking it, so it fills
-					// within a few frames: with progress 0.3 for three frames it climbs 0.3, 0.6,
-					// 0.9 before clamping at its maxValue.
-					sl.value = sl.value + asyncOperation.progress;
+					// The slider shows the load's progress.
+					sl.value = asyncOperation.progress;
 					texxt.text = "Assets are Loading...";
 
 					if (asyncOperation.progress >= 0.9f) {

@@ -587,7 +587,8 @@ public class LevelSelection : MonoBehaviour {
 
 
 
-        Button_Sound.GetComponent<AudioSource>().Play();
+        if (MainMenu.Game_isSound)
+            Button_Sound.GetComponent<AudioSource>().Play();
         if (s == "LEts_start")
         {
 

@@ -46,6 +46,7 @@ public class Level_Spawner : MonoBehaviour
     public Animator Level8SuicidBomber;
     public Animator level11_Boss;
     bool isCameClosed;
+    bool isFailed_Started;
     public Text Level_fail_text;
     public Text Levelup_Player_text;
     public Text Level_Target_Text;
@@ -316,7 +317,9 @@ public class Level_Spawner : MonoBehaviour
                 pauseButton.SetActive(false);
                zoomvalue.SetActive(false);
                Button_Unpressed.SetActive(false);                
-               StartCoroutine(Failed());
+               if (!isFailed_Started)
+                   StartCoroutine(Failed());
+               isFailed_Started = true;
            }
          
 

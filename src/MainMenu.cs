@@ -247,7 +247,7 @@ public class MainMenu : MonoBehaviour {
                 BuyGun_Screen.SetActive(false);
             }
         }
-        if (s == "upgrade")
+        if (s == "upgrade" && PlayerPrefs.GetInt("total_Cash") >= 2000)
         {
             PlayerPrefs.SetInt("upgradaded", 1);
             PlayerPrefs.Save();

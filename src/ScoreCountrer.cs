@@ -45,7 +45,7 @@ public class ScoreCountrer : MonoBehaviour
 
                     anims[0].enabled = false;
                     Sound1.SetActive(false);
-                    IsheaedShot = false;
+                    IsheaedShot = true;
                     ISBodyShot = false;
                 }
             }
@@ -62,14 +62,14 @@ public class ScoreCountrer : MonoBehaviour
                     timer = 0;
                 }
             }
-            if (j >= Level_Spawner.BodyShot_counter)
+            if (!ISBodyShot && j >= Level_Spawner.BodyShot_counter)
             {
                     j=Level_Spawner.BodyShot_counter; 
                     anims[1].enabled = false;
                 Glows[1].SetActive(true);
 
                 Sound2.SetActive(false);
-                IsheaedShot = false;
+                IsheaedShot = true;
                 ISBodyShot = true;
                 IsLevelReward = false;
             }
@@ -93,7 +93,7 @@ public class ScoreCountrer : MonoBehaviour
                 Glows[2].SetActive(true);
 
                 sound3.SetActive(false);
-                IsheaedShot = false;
+                IsheaedShot = true;
                 ISBodyShot = true;
                 IsLevelReward = true;
                 TotalCash = false;

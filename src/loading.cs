@@ -21,7 +21,7 @@ public class loading : MonoBehaviour {
         if (laoding.value >= 100)
         {
           
-            loading_Complete = false;
+            loading_Complete = true;
         }
 
     }

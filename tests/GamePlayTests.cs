@@ -295,6 +295,11 @@ public class GamePlayTests : Game
         Run("wait 2");
         Assert.True(Active("LevelFailed"));
         Assert.True(Active("Analytics_level_fail[0]"));
+        // The fail sound plays once: after it ends, it does not start again.
+        var failSound = Obj("LevelFailed").GetComponent<AudioSource>();
+        failSound.Stop();
+        Run("wait 0.5");
+        Assert.False(failSound.isPlaying);
 
         Fresh();
         Level(1);

@@ -93,6 +93,12 @@ public class MenuTests : Game
         Assert.False(Active("Watch_video_Screen"));
         Run("click MainMenu.OnButton_Click unlock", "click MainMenu.OnButton_Click cancel");
         Assert.False(Active("BuyGun_Screen"));
+
+        Fresh("total_Cash=1000");
+        Menu();
+        Run("click MainMenu.OnButton_Click Weapons", "click MainMenu.OnButton_Click upgrade");
+        Assert.Equal(1000, Pref("total_Cash"));
+        Assert.Equal(0, Pref("upgradaded"));
     }
 
     [Fact]
