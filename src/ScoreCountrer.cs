@@ -17,7 +17,7 @@ public class ScoreCountrer : MonoBehaviour
     public GameObject[] Glows;
     void Start()
     {
-        total = headshot.HeadShot_Score + Level_Spawner.BodyShot_counter+1000;
+        total = headshot.HeadShot_Score + Level_Spawner.BodyShot_counter+LevelReward;
         UiButtons.SetActive(false);
         IsRun_script = false;
     }
@@ -77,7 +77,7 @@ public class ScoreCountrer : MonoBehaviour
             if (!IsLevelReward)
             {
                 timer += Time.deltaTime;
-                if (k < 1000 && timer >= CountInterval)
+                if (k < LevelReward && timer >= CountInterval)
                 {
                     anims[2].enabled = true;
                     sound3.SetActive(true);
@@ -86,9 +86,9 @@ public class ScoreCountrer : MonoBehaviour
                     timer = 0;
                 }
             }
-            if (k >= 1000)
+            if (k >= LevelReward)
             {
-                k = 1000;
+                k = LevelReward;
                 anims[2].enabled = false;
                 Glows[2].SetActive(true);
 
