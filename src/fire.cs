@@ -151,8 +151,8 @@ public class fire : MonoBehaviour {
 			Instantiate (MuzzleFlash2, BulletPos.transform.position, BulletPos.transform.rotation);
 		}
 
-		var instance1 = (Rigidbody) Instantiate(BulletShell, ShellSpawnPos.transform.position, ShellSpawnPos.transform.rotation);
-		instance1.velocity = transform.TransformDirection(Vector3.right * force); 
+		var shell = Instantiate(BulletShell, ShellSpawnPos.transform.position, ShellSpawnPos.transform.rotation);
+		shell.velocity = transform.TransformDirection(Vector3.right * force); 
 
 		// Invoke uses scaled time: Ready runs after 0.7 s and ButtonActive 0.3 s later, so at
 		// normal speed the button stays locked for 1 s.
